@@ -1,0 +1,13 @@
+#!/usr/bin/env bash
+# Builds everything, starts PostgreSQL, makes the test database from db/schema.sql and the
+# example's rows, and runs the tests under Mono and Xvfb.
+set -euo pipefail
+cd "$(dirname "$0")/.."
+dotnet build tests/Tests.csproj -nologo -v q
+dotnet build examples/Example.csproj -nologo -v q
+pg_ctlcluster 15 main start 2>/dev/null || true
+su postgres -c "psql -q -c \"do \\\$\\\$ begin if not exists (select from pg_roles where rolname='classbasic') then create role classbasic login password 'classbasic'; end if; end \\\$\\\$\""
+su postgres -c "dropdb --if-exists classbasic_test && createdb -O classbasic classbasic_test"
+for f in db/schema.sql examples/data.sql; do PGPASSWORD=classbasic psql -q -v ON_ERROR_STOP=1 -h localhost -U classbasic -d classbasic_test -f "$f"; done
+runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
+MONO_IOMAP=all xvfb-run -a -s "-screen 0 1280x800x24" mono "$runner" tests/bin/Debug/net48/Tests.dll -parallel none
