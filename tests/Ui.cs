@@ -59,7 +59,7 @@ namespace ClassBasic.Tests
         }
 
         /// <summary>Calls a control's protected handler, such as OnMouseDown or OnButtonClick.</summary>
-        public static void Raise(Control c, string method, EventArgs e)
+        public static void Raise(object c, string method, EventArgs e)
         {
             c.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { e.GetType() }, null).Invoke(c, new object[] { e });
         }

@@ -142,7 +142,8 @@ namespace MapInfo.Windows.Controls
         {
             base.OnMouseDown(e);
             string tool = Tools.LeftButtonTool;
-            if (e.Button != MouseButtons.Left || tool == null) return;
+            // The second press of a double-click is the same click as the double-click that follows.
+            if (e.Button != MouseButtons.Left || tool == null || e.Clicks > 1) return;
             DPoint p = ToMap(e.Location);
             downAt = p;
             if (Tools.Custom.ContainsKey(tool))

@@ -9,6 +9,9 @@ using System.Text.RegularExpressions;
 using MapInfo.Geometry;
 using MapInfo.Styles;
 
+// The project's tests read the stand-in's features (points and styles) to check what the library drew.
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("Tests")]
+
 namespace MapInfo.Engine
 {
     public class Session
