@@ -18,7 +18,7 @@ namespace ClassBasic.Tests
     public class MapTests
     {
         /// <summary>Shows a UCCmMap in a form, loads it as the example does and runs body on it.</summary>
-        static List<string> WithMap(int pflag, Action<UCCmMap> body, Action<Form> answer = null, Map pmap = null)
+        internal static List<string> WithMap(int pflag, Action<UCCmMap> body, Action<Form> answer = null, Map pmap = null)
         {
             return Ui.Run(() =>
             {
@@ -33,7 +33,7 @@ namespace ClassBasic.Tests
             }, answer);
         }
 
-        static ToolStripItem Item(UCCmMap map, string text)
+        internal static ToolStripItem Item(UCCmMap map, string text)
         {
             return map.toolStrip1.Items.Cast<ToolStripItem>().Concat(map.toolStrip2.Items.Cast<ToolStripItem>())
                 .Concat(map.mapControl1.ContextMenuStrip.Items.Cast<ToolStripItem>()).First(i => i.Text == text);

@@ -51,6 +51,7 @@ namespace ClassBasic.Tests
                     catch (Exception ex) { error = error ?? ExceptionDispatchInfo.Capture(ex); }
                 }
             });
+            thread.IsBackground = true;
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
             Assert.True(thread.Join(60000), "the UI thread did not finish");

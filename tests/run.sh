@@ -10,4 +10,10 @@ su postgres -c "psql -q -c \"do \\\$\\\$ begin if not exists (select from pg_rol
 su postgres -c "dropdb --if-exists classbasic_test && createdb -O classbasic classbasic_test"
 for f in db/schema.sql examples/data.sql; do PGPASSWORD=classbasic psql -q -v ON_ERROR_STOP=1 -h localhost -U classbasic -d classbasic_test -f "$f"; done
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
-MONO_IOMAP=all xvfb-run -a -s "-screen 0 1280x800x24" mono "$runner" tests/bin/Debug/net48/Tests.dll -parallel none
+set +e
+MONO_IOMAP=all xvfb-run -a -s "-screen 0 1280x800x24" mono "$runner" tests/bin/Debug/net48/Tests.dll -parallel none | tee /tmp/classbasic-tests.log
+status=${PIPESTATUS[0]}
+# the plain closing line: N passed, N failed
+sed -nE 's/.*Total: ([0-9]+), Errors: ([0-9]+), Failed: ([0-9]+), Skipped: ([0-9]+).*/\1 \2 \3 \4/p' /tmp/classbasic-tests.log |
+  { read -r total errors failed skipped && echo "$((total - errors - failed - skipped)) passed, $((errors + failed)) failed, $skipped skipped"; }
+exit "$status"

@@ -1,11 +1,11 @@
-// Stand-in for GoldPrinter's MisPrinter, not the real library: a print preview of a title and a
-// table's rows (a DataTable or DataView), one line per row.
+// Stand-in for GoldPrinter's MisPrinter, not the real library: a print preview, with no printer
+// needed, of a title and a table's rows (a DataTable or DataView), one line per row.
 using System;
 using System.Data;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.Linq;
-using System.Windows.Forms;
+using Stubs;
 
 namespace GoldPrinter
 {
@@ -17,25 +17,24 @@ namespace GoldPrinter
         public void Preview()
         {
             DataView view = DataSource is DataTable ? ((DataTable)DataSource).DefaultView : DataSource as DataView;
-            using (PrintDocument document = new PrintDocument())
+            int next = 0;
+            using (PreviewDocument document = new PreviewDocument())
             using (Font font = new Font(FontFamily.GenericSansSerif, 9))
             using (Font titleFont = new Font(FontFamily.GenericSansSerif, 14, FontStyle.Bold))
-            using (PrintPreviewDialog dialog = new PrintPreviewDialog { Document = document })
             {
+                // The title and the captions head each page; the rows go on while the page has room.
                 document.PrintPage += (s, e) =>
                 {
-                    float y = e.MarginBounds.Top;
+                    float y = e.MarginBounds.Top, line = font.GetHeight(e.Graphics);
                     e.Graphics.DrawString(Title, titleFont, Brushes.Black, e.MarginBounds.Left, y);
                     y += titleFont.GetHeight(e.Graphics) * 2;
                     if (view == null) return;
                     e.Graphics.DrawString(string.Join("    ", view.Table.Columns.Cast<DataColumn>().Select(c => c.Caption)), font, Brushes.Black, e.MarginBounds.Left, y);
-                    foreach (DataRowView row in view)
-                    {
-                        y += font.GetHeight(e.Graphics);
-                        e.Graphics.DrawString(string.Join("    ", row.Row.ItemArray.Select(Convert.ToString)), font, Brushes.Black, e.MarginBounds.Left, y);
-                    }
+                    for (y += line; next < view.Count && y + line <= e.MarginBounds.Bottom; next++, y += line)
+                        e.Graphics.DrawString(string.Join("    ", view[next].Row.ItemArray.Select(Convert.ToString)), font, Brushes.Black, e.MarginBounds.Left, y);
+                    e.HasMorePages = next < view.Count;
                 };
-                dialog.ShowDialog();
+                document.ShowPreview();
             }
         }
     }

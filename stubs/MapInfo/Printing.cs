@@ -1,16 +1,19 @@
 // Stand-in for MapInfo MapXtreme's map printing, not the real engine: a PrintDocument that paints
-// the map into the page's margins, with the page setup and print preview dialogs of Windows Forms.
+// the map into the page's margins, with the stand-ins' page settings and print preview, which need
+// no printer.
 using System.Drawing.Printing;
-using System.Windows.Forms;
 using MapInfo.Mapping;
+using Stubs;
 
 namespace MapInfo.Printing
 {
     public class MapPrinting
     {
+        readonly PreviewDocument document = new PreviewDocument();
+
         public MapPrinting()
         {
-            PrintDocument = new PrintDocument();
+            PrintDocument = document;
             PrintDocument.PrintPage += (s, e) => MapRenderer.Draw(Map, e.Graphics, e.MarginBounds);
         }
 
@@ -18,14 +21,7 @@ namespace MapInfo.Printing
         public PrintDocument PrintDocument { get; private set; }
         public bool ShowDialog { get; set; }
 
-        public void PageSettingsDialog()
-        {
-            using (PageSetupDialog dialog = new PageSetupDialog { Document = PrintDocument }) dialog.ShowDialog();
-        }
-
-        public void PrintPreview()
-        {
-            using (PrintPreviewDialog dialog = new PrintPreviewDialog { Document = PrintDocument }) dialog.ShowDialog();
-        }
+        public void PageSettingsDialog() { document.ShowPageSettings(); }
+        public void PrintPreview() { document.ShowPreview(); }
     }
 }
