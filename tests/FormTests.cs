@@ -112,9 +112,9 @@ namespace ClassBasic.Tests
 
     public class TreeTests
     {
-        static string Tree(int pflag, string kind)
+        static string Tree(int pflag, string kind, int month = 202611)
         {
-            UCSmokeTree uc = new UCSmokeTree { pyn = 202611, pflag = pflag, pitemkindid = kind };
+            UCSmokeTree uc = new UCSmokeTree { pyn = month, pflag = pflag, pitemkindid = kind };
             uc.initTree();
             Func<TreeNode, string> text = null;
             text = n => n.Text + (n.Nodes.Count == 0 ? "" : "(" + string.Join(",", n.Nodes.Cast<TreeNode>().Select(text).OrderBy(s => s)) + ")");
@@ -128,6 +128,15 @@ namespace ClassBasic.Tests
             Assert.Equal("烟草工业企业(昆明卷烟厂(云烟),玉溪卷烟厂(玉溪),红河卷烟厂(红河))", Tree(2, ""));
             Assert.Equal("烟草工业企业(昆明卷烟厂,玉溪卷烟厂,红河卷烟厂)", Tree(3, ""));
             Assert.Equal("烟草工业企业(昆明卷烟厂(云烟(云烟(软珍品))))", Tree(1, "K2"));
+        }
+
+        [Fact]
+        public void A_factory_whose_group_name_ends_the_previous_factory_still_gets_that_group()
+        {
+            csOperation op = new csOperation();
+            op.RunSql("insert into dictsmokebrand values ('9001','A1','甲精品','G91','精品','F91','甲厂','K9'), ('9002','B1','乙精品','G92','精品','F92','乙厂','K9')");
+            op.RunSql("insert into sum_com_smo_tra values (91, 209901, '9001', 1), (92, 209901, '9002', 1)");
+            Assert.Equal("烟草工业企业(乙厂(精品(乙精品)),甲厂(精品(甲精品)))", Tree(1, "", 209901));
         }
     }
 }

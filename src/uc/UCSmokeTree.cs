@@ -121,14 +121,13 @@ namespace ClassBasic.uc
                                 // by group name, so equal group names sit together for the ck0/ck1
                                 // check.
                                 dr = pdt.Select("fact_id='" + facid + "'");
+                                ck1 = "";
                                 for (int j = 0; j < dr.Length; j++)
                                 {
                                     gpid = dr[j]["itemgr_id"].ToString();
                                     gpname = dr[j]["itemgr_name"].ToString();
-                                    // Groups are detected by name, not id, and ck1 is not reset
-                                    // per factory; a factory whose first group has the same name
-                                    // as the previous factory's last group gets no node for that
-                                    // group.
+                                    // Groups are detected by name, not id; ck1 starts empty for
+                                    // each factory, so every factory gets its first group.
                                     ck0 = gpname;
                                     if (ck0 != ck1)
                                     {
