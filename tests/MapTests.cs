@@ -18,7 +18,7 @@ namespace ClassBasic.Tests
     public class MapTests
     {
         /// <summary>Shows a UCCmMap in a form, loads it as the example does and runs body on it.</summary>
-        internal static List<string> WithMap(int pflag, Action<UCCmMap> body, Action<Form> answer = null, Map pmap = null)
+        internal static List<string> WithMap(int pflag, Action<UCCmMap> body, Action<Form> answer = null, Map pmap = null, bool radiate = true)
         {
             return Ui.Run(() =>
             {
@@ -27,7 +27,7 @@ namespace ClassBasic.Tests
                     UCCmMap map = new UCCmMap { Dock = DockStyle.Fill, pmap = pmap };
                     host.Controls.Add(map);
                     host.Show();
-                    map.initUcCmMapInfo(pflag, true);
+                    map.initUcCmMapInfo(pflag, radiate);
                     body(map);
                 }
             }, answer);
@@ -70,7 +70,7 @@ namespace ClassBasic.Tests
             });
             Assert.Empty(seen);
             WithMap(1, map => Assert.Equal(new[] { "辐射线", "云南_州市" }, Layers(map.mapControl1.Map)));
-            WithMap(3, map => Assert.Equal(new[] { "辐射线", "中国_人口" }, Layers(map.mapControl1.Map)));
+            WithMap(3, map => Assert.Equal(new[] { "中国_人口" }, Layers(map.mapControl1.Map)), null, null, false);
             Map given = new Map();
             WithMap(2, map => Assert.Same(given, map.mapControl1.Map), null, given);
         }

@@ -69,8 +69,6 @@ namespace MapInfo.Data
             return table;
         }
 
-        internal Table OpenTable(string alias) { return GetTable(alias) ?? CreateTable(new TableInfo(alias, false), null); }
-
         internal void Remove(Table table) { tables.Remove(table); }
 
         public void CloseAll() { foreach (Table t in tables.ToArray()) t.Close(); }

@@ -185,7 +185,7 @@ namespace MapInfo.Mapping
                 Table table = Session.Current.Catalog.GetTable((string)layer.Attribute("name"));
                 if (table == null)
                 {
-                    table = Session.Current.Catalog.OpenTable((string)layer.Attribute("name"));
+                    table = Session.Current.Catalog.CreateTable(new TableInfo((string)layer.Attribute("name"), false), null);
                     foreach (XElement f in layer.Elements("feature")) table.InsertFeature(ReadFeature(f));
                 }
                 map.Layers.Add(new FeatureLayer(table) { Insertable = (bool?)layer.Attribute("insertable") == true });
