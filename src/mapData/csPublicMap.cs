@@ -65,8 +65,7 @@ namespace mapData
         /// <summary>Centres the map on (px, py) at that zoom.</summary>
         public void moveCenter(Map pmap, double px, double py, double pzoom)
         {
-            pmap.Center = new DPoint(px, py);
-            pmap.Zoom = new Distance(pzoom, pmap.Zoom.Unit);
+            pmap.SetView(new DPoint(px, py), pzoom);
         }
     }
 }

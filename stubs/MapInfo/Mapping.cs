@@ -65,7 +65,8 @@ namespace MapInfo.Mapping
             }
         }
 
-        internal void SetView(DPoint c, double zoomValue)
+        /// <summary>Sets centre and zoom together, as one change of view.</summary>
+        public void SetView(DPoint c, double zoomValue)
         {
             center = c;
             zoom = new Distance(zoomValue, zoom.Unit);
