@@ -94,6 +94,7 @@ namespace ClassBasic.Tests
                 dt.Columns.Add("数量", typeof(int));
                 dt.Rows.Add("红河", 120);
                 dt.Rows.Add("云烟<紫>", 300);
+                dt.Rows.Add("新开门店", null);
                 grid.DataSource = dt;
                 new csBasic().exportToFile(type, view);
             }, f =>
@@ -118,8 +119,9 @@ namespace ClassBasic.Tests
                 Assert.Equal("数量", sheet.GetRow(0).GetCell(1).StringCellValue);
                 Assert.Equal("云烟<紫>", sheet.GetRow(2).GetCell(0).StringCellValue);
                 Assert.Equal(300, sheet.GetRow(2).GetCell(1).NumericCellValue);
+                Assert.Null(sheet.GetRow(3).GetCell(1));
             }
-            Assert.Equal(new[] { "名称\t数量", "红河\t120", "云烟<紫>\t300" }, File.ReadAllLines(Export(1, true)));
+            Assert.Equal(new[] { "名称\t数量", "红河\t120", "云烟<紫>\t300", "新开门店\t" }, File.ReadAllLines(Export(1, true)));
             string html = File.ReadAllText(Export(2, true));
             Assert.Contains("<th>名称</th><th>数量</th>", html);
             Assert.Contains("<td>云烟&lt;紫&gt;</td><td>300</td>", html);

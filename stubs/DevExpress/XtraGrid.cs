@@ -200,6 +200,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 for (int c = 0; c < columns.Length; c++)
                 {
                     object v = row[c];
+                    if (v is DBNull) continue;
                     if (v is IConvertible && !(v is string) && !(v is DateTime) && !(v is bool)) line.CreateCell(c).SetCellValue(Convert.ToDouble(v));
                     else line.CreateCell(c).SetCellValue(Convert.ToString(v));
                 }
