@@ -162,7 +162,7 @@ namespace DevExpress.XtraCharts
         {
             get
             {
-                DataView view = DataSource is DataTable ? ((DataTable)DataSource).DefaultView : DataSource as DataView;
+                DataView view = Stubs.DataSources.ViewOf(DataSource);
                 if (view != null && ArgumentDataMember != "" && ValueDataMembers.Count > 0)
                 {
                     points.Clear();
@@ -202,11 +202,11 @@ namespace DevExpress.XtraCharts
             float width = (float)ClientSize.Width / count, bottom = ClientSize.Height - 20;
             int i = 0;
             Brush[] brushes = { Brushes.SteelBlue, Brushes.IndianRed };
-            foreach (List<SeriesPoint> points in series)
-                foreach (SeriesPoint p in points)
+            for (int s = 0; s < series.Length; s++)
+                foreach (SeriesPoint p in series[s])
                 {
                     float h = (float)(p.Values[0] / max * (bottom - 20));
-                    e.Graphics.FillRectangle(brushes[Array.IndexOf(series, points) % 2], i * width + 2, bottom - h, width - 4, h);
+                    e.Graphics.FillRectangle(brushes[s % 2], i * width + 2, bottom - h, width - 4, h);
                     e.Graphics.DrawString(p.Argument + " " + p.Values[0], Font, Brushes.Black, i * width + 2, bottom + 2);
                     i++;
                 }

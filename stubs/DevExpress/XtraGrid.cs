@@ -148,11 +148,7 @@ namespace DevExpress.XtraGrid.Views.Base
         /// <summary>The grid's data as a view of its rows: a DataTable's default view, a DataView, or none.</summary>
         internal DataView Data
         {
-            get
-            {
-                object source = GridControl == null ? null : GridControl.DataSource;
-                return source is DataTable ? ((DataTable)source).DefaultView : source as DataView;
-            }
+            get { return Stubs.DataSources.ViewOf(GridControl == null ? null : GridControl.DataSource); }
         }
     }
 }

@@ -16,7 +16,7 @@ namespace GoldPrinter
 
         public void Preview()
         {
-            DataView view = DataSource is DataTable ? ((DataTable)DataSource).DefaultView : DataSource as DataView;
+            DataView view = DataSources.ViewOf(DataSource);
             int next = 0;
             using (PreviewDocument document = new PreviewDocument())
             using (Font font = new Font(FontFamily.GenericSansSerif, 9))
