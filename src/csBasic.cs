@@ -107,6 +107,7 @@ namespace ClassBasic
                 DevExpress.XtraGrid.Views.Grid.GridView gv = pGv;
                 ClassCS.frmExportData p = new ClassCS.frmExportData();
                 p.ShowDialog();
+                p.Dispose();
                 int pType = p._tIndex;
                 // An empty path means the dialog was closed without choosing a file, so nothing is
                 // exported.

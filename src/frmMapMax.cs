@@ -111,6 +111,7 @@ namespace ClassBasic
             this.Text = "全屏";
             this.KeyPress += new KeyPressEventHandler(this.FMapMax_KeyPress);
             this.Leave += new EventHandler(this.frmMapMax_Leave);
+            base.Closed += new EventHandler(this.frmMapMax_Leave);
             base.Load += new EventHandler(this.FMapMax_Load);
             this.contextMenuStrip1.ResumeLayout(false);
             ((ISupportInitialize)this.pBMap).EndInit();

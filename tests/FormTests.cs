@@ -106,6 +106,7 @@ namespace ClassBasic.Tests
                 Assert.Equal(new object[] { "一月", "二月" }, c.Series[0].Points.Select(p => p.Argument));
                 Assert.Equal(new[] { 35.5, 0 }, c.Series[0].Points.Select(p => p.Values[0]));
             }
+            Assert.Equal(8, Charts(uc).SelectMany(c => c.Series[0].Points).Distinct().Count());
             Assert.Equal(3, Ui.Field<XtraTabControl>(uc, "xTC1").SelectedTabPageIndex);
         }
     }

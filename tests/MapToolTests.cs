@@ -48,12 +48,14 @@ namespace ClassBasic.Tests
                     UCduAddMap._cLayerTable = "样式测试";
                     Ui.Press(bar.DTB1, "toolPoly");
                     styles.Add(UCduAddMap.tcs);
+                    UCduAddMap._iPrinx = 1;
+                    Ui.Press(bar.DTB1, "toolLine");
                 }, f =>
                 {
                     if (f is MapInfo.Windows.Dialogs.SymbolStyleDlg) Pick(f, "Red");
                     if (f is MapInfo.Windows.Dialogs.AreaStyleDlg) Pick(f, "Blue");
                 });
-                Assert.Equal(new[] { "SymbolStyleDlg", "LineStyleDlg", "AreaStyleDlg" }, seen);
+                Assert.Equal(new[] { "SymbolStyleDlg", "LineStyleDlg", "AreaStyleDlg", "LineStyleDlg" }, seen);
                 Assert.Equal(Color.Red, styles[0].SymbolStyle.Color);
                 Assert.Same(styles[0], styles[1]);
                 Assert.Equal(Color.Blue, ((SimpleLineStyle)styles[2].AreaStyle.Border).Color);
@@ -142,9 +144,9 @@ namespace ClassBasic.Tests
         }
 
         [Fact]
-        public void Full_screen_shows_a_copy_of_the_map_without_toolbars_and_Esc_or_the_exit_item_closes_it()
+        public void Full_screen_shows_a_copy_of_the_map_without_toolbars_and_Esc_the_exit_item_or_closing_the_window_ends_it()
         {
-            foreach (bool esc in new[] { true, false })
+            foreach (string way in new[] { "Esc", "退出全屏", "close" })
             {
                 string[] layers = null, shown = null;
                 bool[] state = null;
@@ -160,8 +162,9 @@ namespace ClassBasic.Tests
                     copy = inner.mapControl1.Map;
                     shown = copy.Layers.Select(l => l.Name).ToArray();
                     state = new[] { inner.toolStrip1.Visible, inner.toolStrip2.Visible, inner.mTB1.Visible, inner.pEye.Visible, inner.tSBMax.Enabled, UCCmMap.iMax == 1 };
-                    if (esc) Ui.Raise(f, "OnKeyPress", new KeyPressEventArgs('\u001B'));
-                    else inner.TSMExit.PerformClick();
+                    if (way == "Esc") Ui.Raise(f, "OnKeyPress", new KeyPressEventArgs('\u001B'));
+                    else if (way == "退出全屏") inner.TSMExit.PerformClick();
+                    else f.Close();
                     state = state.Concat(new[] { f.IsDisposed || !f.Visible }).ToArray();
                 });
                 Assert.Equal(new[] { "frmMapMax" }, seen);

@@ -18,9 +18,9 @@ namespace ClassBasic.Tests
         public static string ConnStr { get { return ConfigurationManager.ConnectionStrings["ClassCS"].ConnectionString; } }
 
         /// <summary>
-        /// Runs body on a UI thread of its own. Each modal form that opens meanwhile is handed once to
-        /// answer (a MessageBox is not) and then closed if still open. Returns, in order, each
-        /// MessageBox's text and each other modal form's type name.
+        /// Runs body on a UI thread of its own. Each modal form that opens meanwhile is handed, each
+        /// time it is shown, to answer (a MessageBox is not) and then closed if still open. Returns,
+        /// in order, each MessageBox's text and each other modal form's type name.
         /// </summary>
         public static List<string> Run(Action body, Action<Form> answer = null)
         {
@@ -33,6 +33,7 @@ namespace ClassBasic.Tests
                 {
                     timer.Tick += (s, e) =>
                     {
+                        handled.RemoveWhere(f => !f.Visible);
                         foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
                         {
                             if (!handled.Add(f)) continue;

@@ -129,10 +129,11 @@ namespace ClassBasic.uc
                         {
                              point1 = new SeriesPoint(pstrfield[i], 0);
                         }
+                        // A point belongs to one series, so each chart gets its own copy.
                         cC1.Series[pcharindex].Points.Add(point1);
-                        cC2.Series[pcharindex].Points.Add(point1);
-                        cC3.Series[pcharindex].Points.Add(point1);
-                        cC4.Series[pcharindex].Points.Add(point1);
+                        cC2.Series[pcharindex].Points.Add(new SeriesPoint(point1.Argument, point1.Values));
+                        cC3.Series[pcharindex].Points.Add(new SeriesPoint(point1.Argument, point1.Values));
+                        cC4.Series[pcharindex].Points.Add(new SeriesPoint(point1.Argument, point1.Values));
                     }
                     xTC1.SelectedTabPageIndex = pcharttype;
                 }

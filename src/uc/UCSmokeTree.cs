@@ -137,10 +137,10 @@ namespace ClassBasic.uc
                                         if (pflag == 1)
                                         {
                                             tnAno2 = tn1;
-                                            // Products are found by group id, so two group ids
-                                            // sharing a name under one factory have their products
-                                            // split as the name check allows.
-                                            DataRow[] dr1 = pdt.Select("fact_id='" + facid + "' and itemgr_id='" + gpid + "'");
+                                            // Products are found by group name, like the groups,
+                                            // so group ids sharing a name under one factory have
+                                            // all their products under that name's node.
+                                            DataRow[] dr1 = pdt.Select("fact_id='" + facid + "' and itemgr_name='" + gpname.Replace("'", "''") + "'");
                                             for (int k = 0; k < dr1.Length; k++)
                                             {
                                                 itemid = dr1[k]["item_id"].ToString();

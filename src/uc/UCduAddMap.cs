@@ -41,10 +41,18 @@ namespace ClassBasic.uc
         /// <param name="disposing">如果应释放托管资源，为 true；否则为 false。</param>
         protected override void Dispose(bool disposing)
         {
-            // Only designer components are released; the dialogs and mapc1 are not disposed here.
+            // The designer components, the style dialogs and mapc1 are released.
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing)
+            {
+                mapc1.Dispose();
+                _lineStyleDlg?.Dispose();
+                _areaStyleDlg?.Dispose();
+                _textStyleDlg?.Dispose();
+                _symbolStyleDlg?.Dispose();
             }
             base.Dispose(disposing);
         }
@@ -259,9 +267,9 @@ namespace ClassBasic.uc
                             // keeps the previous style, which may still be null.
                             tcs = new CompositeStyle(_symbolStyleDlg.SymbolStyle);
                         }
-                        // When _iFlag is nonzero, the style is applied even if the dialog was
-                        // cancelled, passing the last chosen or null tcs.
-                        if (_iFlag != 0)
+                        // When _iFlag is nonzero and the dialog returned OK, the chosen style is
+                        // applied at once.
+                        if (_iFlag != 0 && _symbolStyleDlg.DialogResult == DialogResult.OK)
                         {
                             // _iPrinx and _cLayerTable are static and must be set by the caller
                             // before _iFlag becomes nonzero, or the edit targets the wrong
@@ -278,7 +286,7 @@ namespace ClassBasic.uc
                         {
                             tcs = new CompositeStyle(_lineStyleDlg.LineStyle);
                         }
-                        if (_iFlag != 0)
+                        if (_iFlag != 0 && _lineStyleDlg.DialogResult == DialogResult.OK)
                         {
                             classMapd.EditStyle(_iPrinx, _cLayerTable, tcs);
                         }
@@ -292,7 +300,7 @@ namespace ClassBasic.uc
                         {
                             tcs = new CompositeStyle(_areaStyleDlg.AreaStyle);
                         }
-                        if (_iFlag != 0)
+                        if (_iFlag != 0 && _areaStyleDlg.DialogResult == DialogResult.OK)
                         {
                             classMapd.EditStyle(_iPrinx, _cLayerTable, tcs);
                         }
