@@ -112,15 +112,15 @@ namespace ClassBasic.uc
                 int iproeo = 0;
                 // Layer names are looked up by their display names. IndexOf gives the position of
                 // each boundary layer, and a lower index draws on top.
-                iproeo = ((MapInfo.Mapping.LayersBase)mapControl1.Map.Layers).IndexOf(((MapInfo.Mapping.LayersBase)mapControl1.Map.Layers)["中国_省境界"]);
-                int icou = ((MapInfo.Mapping.LayersBase)mapControl1.Map.Layers).IndexOf(((MapInfo.Mapping.LayersBase)mapControl1.Map.Layers)["中国_县境界"]);
+                iproeo = mapControl1.Map.Layers.IndexOf(mapControl1.Map.Layers["中国_省境界"]);
+                int icou = mapControl1.Map.Layers.IndexOf(mapControl1.Map.Layers["中国_县境界"]);
                 if (iproeo > 0 || icou>0)
                 {
                     // When the county boundary sits below the province boundary, it is moved into
                     // the province boundary's slot so county lines draw above it.
                     if (icou > iproeo)
                     {
-                        ((MapInfo.Mapping.LayersBase)mapControl1.Map.Layers).Move(icou, iproeo);
+                        mapControl1.Map.Layers.Move(icou, iproeo);
                     }
                 }
             }
@@ -164,7 +164,7 @@ namespace ClassBasic.uc
             for (int i = 0; i < a.Length; i++)
             {
                 if (a[i] != null)
-               tSCmBLayers.Items.Add(a[i].ToString());
+               tSCmBLayers.Items.Add(a[i]);
             }
         }
         //开始点
@@ -268,7 +268,7 @@ namespace ClassBasic.uc
             }
             catch (System.Exception f)
             {
-                MessageBox.Show("测量错误:" +f.Message.ToString());
+                MessageBox.Show("测量错误:" +f.Message);
             }
 
             try
@@ -317,7 +317,7 @@ namespace ClassBasic.uc
                             {
                                 obj = null;
                                 Geometry geo = rdInsert.GetFeatureGeometry("GEOLOC");
-                                fea = (FeatureGeometry)geo.Copy() as FeatureGeometry;
+                                fea = (FeatureGeometry)geo.Copy();
                             }
                             rdInsert.Close();
                             cmdInset.Dispose();
@@ -348,7 +348,7 @@ namespace ClassBasic.uc
         /// </summary>
         private void mapControl1_MouseMove(object sender, MouseEventArgs e)
         {
-            System.Drawing.PointF screenLocation = new System.Drawing.PointF((float)e.X, (float)e.Y);
+            System.Drawing.PointF screenLocation = new System.Drawing.PointF(e.X, e.Y);
             MapInfo.Geometry.DPoint mapLocation = new MapInfo.Geometry.DPoint();
             MapInfo.Geometry.DisplayTransform dt = mapControl1.Map.DisplayTransform;
             dt.FromDisplay(screenLocation, out mapLocation);
@@ -760,7 +760,7 @@ namespace ClassBasic.uc
             }
             catch (Exception ex)
             {
-                MessageBox.Show("鹰眼错误2:" + ex.Message.ToString());
+                MessageBox.Show("鹰眼错误2:" + ex.Message);
             }
         }
         /// <summary>
@@ -780,7 +780,7 @@ namespace ClassBasic.uc
             }
             catch (Exception ex)
             {
-                MessageBox.Show("鹰眼错误3:" + ex.Message.ToString());
+                MessageBox.Show("鹰眼错误3:" + ex.Message);
             }
         }
         /// <summary>

@@ -311,7 +311,7 @@ namespace ClassBasic.uc
             {
                 // Any exception from a dialog or style edit is shown to the user and is not
                 // rethrown.
-                MessageBox.Show("任务异常..." + ee.Message.ToString());
+                MessageBox.Show("任务异常..." + ee.Message);
             }
         }
         /// <summary>
