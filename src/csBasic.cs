@@ -104,7 +104,6 @@ namespace ClassBasic
         {
             try
             {
-                DevExpress.XtraGrid.Views.Grid.GridView gv = pGv;
                 ClassCS.frmExportData p = new ClassCS.frmExportData();
                 p.ShowDialog();
                 p.Dispose();
@@ -119,19 +118,19 @@ namespace ClassBasic
                     {
                         if (pType == 0)
                         {
-                            gv.ExportToExcelOld(p._tPath);
+                            pGv.ExportToExcelOld(p._tPath);
                         }
                         else
                         {
                             if (pType == 1)
                             {
-                                gv.ExportToText(p._tPath);
+                                pGv.ExportToText(p._tPath);
                             }
                             else
                             {
                                 if (pType == 2)
                                 {
-                                    gv.ExportToHtml(p._tPath);
+                                    pGv.ExportToHtml(p._tPath);
                                 }
                             }
                         }

@@ -35,8 +35,7 @@ namespace ClassBasic
         }
         private void FMapMax_KeyPress(object sender, KeyPressEventArgs e)
         {
-            string str = e.KeyChar.ToString();
-            if (str == "\u001B")
+            if (e.KeyChar == (char)Keys.Escape)
             {
                 UCCmMap.iMax = 0;
                 base.Close();

@@ -64,15 +64,14 @@ namespace ClassBasic.uc
                 // nothing.
                 if (pflag == 1)
                 {
-                    DataTable copyTable = new DataTable();
-                    DataView copyView = new DataView();
+                    DataTable copyTable;
                     if (pdt.Rows.Count > 10)
                     {
                         // Rows are cut to ten only when the first column is captioned ROWNUM;
                         // otherwise every row is charted.
                         if (pdt.Columns[0].Caption == "ROWNUM")
                         {
-                            copyView = pdt.DefaultView;
+                            DataView copyView = pdt.DefaultView;
                             // The filter is set on the caller's table's DefaultView, so it is
                             // cleared again right after copying the first ten ranked rows; without
                             // that, the caller's view would stay filtered.

@@ -109,10 +109,9 @@ namespace ClassBasic.uc
                 // Index 0 is the "请选择" prompt. Setting it fires the zoom handler, where
                 // double.Parse fails quietly, so the zoom stays as it was loaded.
                 tSCmBZoom.SelectedIndex = 0;
-                int iproeo = 0;
                 // Layer names are looked up by their display names. IndexOf gives the position of
                 // each boundary layer, and a lower index draws on top.
-                iproeo = mapControl1.Map.Layers.IndexOf(mapControl1.Map.Layers["中国_省境界"]);
+                int iproeo = mapControl1.Map.Layers.IndexOf(mapControl1.Map.Layers["中国_省境界"]);
                 int icou = mapControl1.Map.Layers.IndexOf(mapControl1.Map.Layers["中国_县境界"]);
                 if (iproeo > 0 || icou>0)
                 {
@@ -179,8 +178,6 @@ namespace ClassBasic.uc
         private void Tools_Used(object sender, ToolUsedEventArgs e)
         {
             string str = "";
-            MapInfo.Geometry.DPoint ptStart = new MapInfo.Geometry.DPoint(0.0, 0.0);
-            MapInfo.Geometry.DPoint ptEnd = new MapInfo.Geometry.DPoint(0.0, 0.0);
             // Only these editing tool names lead to the write-back step below. Measuring tools
             // leave str empty.
             if (e.ToolName == "AddLine" || e.ToolName == "AddPolyline" || e.ToolName == "AddPoint" || e.ToolName == "AddPoly" || e.ToolName == "AddPolygon" || e.ToolName == "AddRectangle" || e.ToolName == "AddCircle" || e.ToolName == "AddEllipse")
@@ -285,9 +282,6 @@ namespace ClassBasic.uc
                     switch (e.ToolStatus)
                     {
                         case ToolStatus.End:
-                            double mapx = 0;
-                            double mapy = 0;
-
                             MIConnection conn = new MIConnection();
                             conn.Open();
                             MICommand cmd = conn.CreateCommand();
@@ -297,25 +291,20 @@ namespace ClassBasic.uc
                             cmd.CommandText = "select max(MI_PRINX) MI_PRINX from " + cLayerTable + " ";
                             cmd.UseTransients = true;
                             MIDataReader rd = cmd.ExecuteReader();
-                            object obj = null;
                             while (rd.Read())
                             {
-                                obj = null;
-                                obj = rd.GetValue("MI_PRINX");
-                                iPrinx = int.Parse(obj.ToString());
+                                iPrinx = int.Parse(rd.GetValue("MI_PRINX").ToString());
                             }
                             rd.Close();
                             cmd.Dispose();
-                            MIDataReader rdInsert = null;
                             MICommand cmdInset = conn.CreateCommand();
-                            cmdInset.CommandText = "select t.* from " + cLayerTable + " t where MI_PRINX=" + iPrinx + "";
-                            rdInsert = cmdInset.ExecuteReader();
+                            cmdInset.CommandText = "select t.* from " + cLayerTable + " t where MI_PRINX=" + iPrinx;
+                            MIDataReader rdInsert = cmdInset.ExecuteReader();
                             FeatureGeometry fea = null;
                             // If several rows share that MI_PRINX, the geometry of the last one
                             // read wins.
                             while (rdInsert.Read())
                             {
-                                obj = null;
                                 Geometry geo = rdInsert.GetFeatureGeometry("GEOLOC");
                                 fea = (FeatureGeometry)geo.Copy();
                             }
@@ -328,7 +317,7 @@ namespace ClassBasic.uc
                             // The row's own geometry is written back unchanged, only with the
                             // style held in UCduAddMap.tcs. The table name is put straight into
                             // the SQL text.
-                            c.CommandText = "Update " + cLayerTable + " set GEOLOC=geometry,MI_Style=style where MI_PRINX=" + iPrinx + "";
+                            c.CommandText = "Update " + cLayerTable + " set GEOLOC=geometry,MI_Style=style where MI_PRINX=" + iPrinx;
                             c.Parameters[0].Value = fea;
                             c.Parameters[1].Value = UCduAddMap.tcs;
                             c.ExecuteNonQuery();
@@ -349,7 +338,7 @@ namespace ClassBasic.uc
         private void mapControl1_MouseMove(object sender, MouseEventArgs e)
         {
             System.Drawing.PointF screenLocation = new System.Drawing.PointF(e.X, e.Y);
-            MapInfo.Geometry.DPoint mapLocation = new MapInfo.Geometry.DPoint();
+            MapInfo.Geometry.DPoint mapLocation;
             MapInfo.Geometry.DisplayTransform dt = mapControl1.Map.DisplayTransform;
             dt.FromDisplay(screenLocation, out mapLocation);
             tx = mapLocation.x.ToString();
@@ -432,8 +421,7 @@ namespace ClassBasic.uc
                 // The menu is rebuilt from scratch each time, so old Click handlers go with the
                 // removed items.
                 this.TSMIViewList.DropDownItems.Clear();
-                int i ;
-                i = mvl.Count;
+                int i = mvl.Count;
                 this.TSMIViewList.Enabled = (i > 0);
                 if (this.TSMIViewList.Enabled)
                 {
@@ -482,14 +470,12 @@ namespace ClassBasic.uc
                 if (pEye.Visible)
                 {
                     //在表中创建矩形查询表
-                    MapInfo.Data.Table tbReac = null;
                     // The TempRect table is closed and created again on every call. A new layer is
                     // added at index 0 of the overview each time, so it stays on top.
-                    tbReac = Session.Current.Catalog.GetTable("TempRect");
+                    MapInfo.Data.Table tbReac = Session.Current.Catalog.GetTable("TempRect");
                     if (tbReac != null)
                         tbReac.Close();
-                    TableInfo tableReac = null;
-                    tableReac = TableInfoFactory.CreateTemp("TempRect");
+                    TableInfo tableReac = TableInfoFactory.CreateTemp("TempRect");
                     MapInfo.Data.TableSessionInfo sInfo = new MapInfo.Data.TableSessionInfo();
                     tbReac = Session.Current.Catalog.CreateTable(tableReac, sInfo);
                     MapInfo.Mapping.FeatureLayer lReac = new MapInfo.Mapping.FeatureLayer(tbReac);
@@ -597,8 +583,7 @@ namespace ClassBasic.uc
         private void tSCmBZoom_KeyPress(object sender, KeyPressEventArgs e)
         {
             // Only Enter applies a typed zoom value. Other keys just edit the text.
-            string type = e.KeyChar.ToString();
-            if (type == "\r")
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 tSCmBZoom_SelectedIndexChanged(null, null);
             }
@@ -709,8 +694,7 @@ namespace ClassBasic.uc
                 // Only buttons with a Tag are handled. Built-in MapToolBar buttons have none and
                 // run their own tool.
                 if (e.Button.Tag == null) return;
-                string b = e.Button.Tag.ToString();
-                switch (b)
+                switch (e.Button.Tag.ToString())
                 {
                     case "viewEntire": 
                         pubcsmap.fullMap(mapControl1.Map);

@@ -83,13 +83,8 @@ namespace ClassBasic.uc
             try
             {
                 string facid, factory, gpid, gpname, itemid, itemname;
-                TreeNode tnAno = new TreeNode();
-                TreeNode tnAno1 = new TreeNode();
-                TreeNode tnAno2 = new TreeNode();
-                TreeNode tnAno3 = new TreeNode();
-                string cl0 = "";
                 string cl1 = "";
-                string ck0 = "", ck1 = "";
+                string ck1 = "";
                 tVSmoke.Nodes.Clear();
                 if (pdt != null)
                 {
@@ -97,30 +92,26 @@ namespace ClassBasic.uc
                     tnRoot.Text = "烟草工业企业";
                     tnRoot.Tag = 1;
                     tVSmoke.Nodes.Add(tnRoot);
-                    tnAno = tnRoot;
                     // One pass over the rows; each factory is expanded once, on its first row, by
                     // selecting all of its rows again.
                     for (int i = 0; i < pdt.Rows.Count; i++)
                     {
                         facid = pdt.Rows[i]["fact_id"].ToString();
                         factory = pdt.Rows[i]["factory"].ToString();
-                        cl0 = facid;
                         // Change detection against the previous row only; if the same fact_id
                         // reappeared non-adjacently, a second node for that factory would be
                         // added.
-                        if (cl0 != cl1)
+                        if (facid != cl1)
                         {
-                            cl1 = cl0;
+                            cl1 = facid;
                             TreeNode tn = new TreeNode();
-                            AddNode(tnAno, tn, factory, facid);
-                            tnAno1 = tn;
+                            AddNode(tnRoot, tn, factory, facid);
                             if (pflag <= 2)
                             {
-                                DataRow[] dr = null;
                                 // Select returns the factory's rows in the table's order, which is
-                                // by group name, so equal group names sit together for the ck0/ck1
+                                // by group name, so equal group names sit together for the ck1
                                 // check.
-                                dr = pdt.Select("fact_id='" + facid + "'");
+                                DataRow[] dr = pdt.Select("fact_id='" + facid + "'");
                                 ck1 = "";
                                 for (int j = 0; j < dr.Length; j++)
                                 {
@@ -128,15 +119,13 @@ namespace ClassBasic.uc
                                     gpname = dr[j]["itemgr_name"].ToString();
                                     // Groups are detected by name, not id; ck1 starts empty for
                                     // each factory, so every factory gets its first group.
-                                    ck0 = gpname;
-                                    if (ck0 != ck1)
+                                    if (gpname != ck1)
                                     {
-                                        ck1 = ck0;
+                                        ck1 = gpname;
                                         TreeNode tn1 = new TreeNode();
-                                        AddNode(tnAno1, tn1, gpname, gpid);
+                                        AddNode(tn, tn1, gpname, gpid);
                                         if (pflag == 1)
                                         {
-                                            tnAno2 = tn1;
                                             // Products are found by group name, like the groups,
                                             // so group ids sharing a name under one factory have
                                             // all their products under that name's node.
@@ -146,7 +135,7 @@ namespace ClassBasic.uc
                                                 itemid = dr1[k]["item_id"].ToString();
                                                 itemname = dr1[k]["item_name"].ToString();
                                                 TreeNode tn2 = new TreeNode();
-                                                AddNode(tnAno2, tn2, itemname, itemid);
+                                                AddNode(tn1, tn2, itemname, itemid);
                                             }
                                         }
                                     }

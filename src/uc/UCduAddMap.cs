@@ -245,14 +245,12 @@ namespace ClassBasic.uc
         {
             try
             {
-                string btn;
                 // Buttons with no Tag, including the MapToolBarButton entries, fall through here
                 // and are left to the toolbar's own handling.
                 if (e.Button.Tag == null) return;
-                btn = e.Button.Tag.ToString();
                 // Dispatch is on the button's Tag string, not its name, so renaming a Tag in the
                 // designer silently disconnects its case.
-                switch (btn)
+                switch (e.Button.Tag.ToString())
                 {
                     case "toolPoint":
                         // The dialog is created once and reused, so it reopens with the style
