@@ -59,7 +59,7 @@ namespace ClassBasic.uc
             {
                 // This keeps the radiate toggle in step with what was drawn at load time.
                 // tSBShowRadiate_Click flips it on each click.
-                type = pshowradiate;
+                radiateShown = pshowradiate;
                 MapWorkSpaceLoader ws = null;
                 //装载地图窗口ws
                 if (pflag == 0)   //全国地图
@@ -98,8 +98,8 @@ namespace ClassBasic.uc
                     // point, the same as pressing the "初始" button.
                     toolStripButton5_Click(null, null);
                 }
-                // The reference lines are only drawn when asked for. The private flag "type" is
-                // set to the same value so the toggle button starts from the right state.
+                // The reference lines are only drawn when asked for. The private flag radiateShown
+                // is set to the same value so the toggle button starts from the right state.
                 if (pshowradiate)
                     ClassDu.PaintReadio(2, mapControl1.Map, DSReadio.Tables["DictCompany"], DSReadio.Tables["GisOtherStyle"]);
               
@@ -111,15 +111,15 @@ namespace ClassBasic.uc
                 tSCmBZoom.SelectedIndex = 0;
                 // Layer names are looked up by their display names. IndexOf gives the position of
                 // each boundary layer, and a lower index draws on top.
-                int iproeo = mapControl1.Map.Layers.IndexOf(mapControl1.Map.Layers["中国_省境界"]);
-                int icou = mapControl1.Map.Layers.IndexOf(mapControl1.Map.Layers["中国_县境界"]);
-                if (iproeo > 0 || icou>0)
+                int iprovince = mapControl1.Map.Layers.IndexOf(mapControl1.Map.Layers["中国_省境界"]);
+                int icounty = mapControl1.Map.Layers.IndexOf(mapControl1.Map.Layers["中国_县境界"]);
+                if (iprovince > 0 || icounty>0)
                 {
                     // When the county boundary sits below the province boundary, it is moved into
                     // the province boundary's slot so county lines draw above it.
-                    if (icou > iproeo)
+                    if (icounty > iprovince)
                     {
-                        mapControl1.Map.Layers.Move(icou, iproeo);
+                        mapControl1.Map.Layers.Move(icounty, iprovince);
                     }
                 }
             }
@@ -238,22 +238,22 @@ namespace ClassBasic.uc
                                     MessageBox.Show("至少要画3个以上的点才能形成面来测量你所要的面积");
                                     return;
                                 }
-                                DPoint[] dStcode = new DPoint[len];
+                                DPoint[] dptRing = new DPoint[len];
                                 // Only the first len-1 points are copied. The last slot is then
                                 // filled with the start point to close the ring, so the point from
                                 // the End click is replaced.
                                 for (int i = 0; i <= len - 2; i++)
                                 {
-                                    dStcode[i] = (DPoint)this.arrlstPoints[i];
+                                    dptRing[i] = (DPoint)this.arrlstPoints[i];
                                 }
-                                dStcode[len - 1] = this.dptFirstPoint;
-                                MapInfo.Geometry.AreaUnit annuUnit = MapInfo.Geometry.CoordSys.GetAreaUnitCounterpart(this.mapControl1.Map.Zoom.Unit);
+                                dptRing[len - 1] = this.dptFirstPoint;
+                                MapInfo.Geometry.AreaUnit areaUnit = MapInfo.Geometry.CoordSys.GetAreaUnitCounterpart(this.mapControl1.Map.Zoom.Unit);
                                 MapInfo.Geometry.CoordSys mapCoordSys = this.mapControl1.Map.GetDisplayCoordSys();
-                                MapInfo.Geometry.Polygon pr = new MapInfo.Geometry.Polygon(mapCoordSys, MapInfo.Geometry.CurveSegmentType.Linear, dStcode);
+                                MapInfo.Geometry.Polygon pr = new MapInfo.Geometry.Polygon(mapCoordSys, MapInfo.Geometry.CurveSegmentType.Linear, dptRing);
                                 if (pr == null) return;
                                 // The area unit is the square counterpart of the zoom unit. The
                                 // label says square metres either way.
-                                MessageBox.Show("您所测量面积为:" + string.Format("{0:F3}", pr.Area(annuUnit)) + "  平方米");
+                                MessageBox.Show("您所测量面积为:" + string.Format("{0:F3}", pr.Area(areaUnit)) + "  平方米");
                                 this.mapControl1.Map.Invalidate(true);
                                 break;
                         }
@@ -588,7 +588,7 @@ namespace ClassBasic.uc
                 tSCmBZoom_SelectedIndexChanged(null, null);
             }
         }
-        private bool type = false;
+        private bool radiateShown = false;
         /// <summary>
         /// 地图辐射线显示
         /// </summary>
@@ -598,8 +598,8 @@ namespace ClassBasic.uc
             {
                 // This toggles from the state set in initUcCmMapInfo. Hiding closes the "辐射线"
                 // table by name.
-                type = !type;
-                if (type)
+                radiateShown = !radiateShown;
+                if (radiateShown)
                 {
 
                     ClassDu.PaintReadio(2, mapControl1.Map, DSReadio.Tables["DictCompany"], DSReadio.Tables["GisOtherStyle"]);

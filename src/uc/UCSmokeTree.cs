@@ -83,8 +83,8 @@ namespace ClassBasic.uc
             try
             {
                 string facid, factory, gpid, gpname, itemid, itemname;
-                string cl1 = "";
-                string ck1 = "";
+                string lastFacid = "";
+                string lastGpname = "";
                 tVSmoke.Nodes.Clear();
                 if (pdt != null)
                 {
@@ -101,27 +101,27 @@ namespace ClassBasic.uc
                         // Change detection against the previous row only; if the same fact_id
                         // reappeared non-adjacently, a second node for that factory would be
                         // added.
-                        if (facid != cl1)
+                        if (facid != lastFacid)
                         {
-                            cl1 = facid;
+                            lastFacid = facid;
                             TreeNode tn = new TreeNode();
                             AddNode(tnRoot, tn, factory, facid);
                             if (pflag <= 2)
                             {
                                 // Select returns the factory's rows in the table's order, which is
-                                // by group name, so equal group names sit together for the ck1
-                                // check.
+                                // by group name, so equal group names sit together for the
+                                // lastGpname check.
                                 DataRow[] dr = pdt.Select("fact_id='" + facid + "'");
-                                ck1 = "";
+                                lastGpname = "";
                                 for (int j = 0; j < dr.Length; j++)
                                 {
                                     gpid = dr[j]["itemgr_id"].ToString();
                                     gpname = dr[j]["itemgr_name"].ToString();
-                                    // Groups are detected by name, not id; ck1 starts empty for
-                                    // each factory, so every factory gets its first group.
-                                    if (gpname != ck1)
+                                    // Groups are detected by name, not id; lastGpname starts empty
+                                    // for each factory, so every factory gets its first group.
+                                    if (gpname != lastGpname)
                                     {
-                                        ck1 = gpname;
+                                        lastGpname = gpname;
                                         TreeNode tn1 = new TreeNode();
                                         AddNode(tn, tn1, gpname, gpid);
                                         if (pflag == 1)

@@ -143,7 +143,7 @@ namespace ClassBasic.uc
             this.DTB1.ShowToolTips = true;
             this.DTB1.Size = new System.Drawing.Size(27, 204);
             this.DTB1.TabIndex = 7;
-            this.DTB1.ButtonClick += new System.Windows.Forms.ToolBarButtonClickEventHandler(this.mTB1_ButtonClick);
+            this.DTB1.ButtonClick += new System.Windows.Forms.ToolBarButtonClickEventHandler(this.DTB1_ButtonClick);
             // 
             // mapToolBarButton4
             // 
@@ -241,7 +241,7 @@ namespace ClassBasic.uc
 
         }
 
-        private void mTB1_ButtonClick(object sender, ToolBarButtonClickEventArgs e)
+        private void DTB1_ButtonClick(object sender, ToolBarButtonClickEventArgs e)
         {
             try
             {
